@@ -1,0 +1,17 @@
+using System;
+using System.Configuration;
+using System.Windows.Forms;
+
+namespace CargarSinodales
+{
+  internal static class Program
+  {
+    [STAThread]
+    private static void Main()
+    {
+      Application.EnableVisualStyles();
+      Application.SetCompatibleTextRenderingDefault(false);
+      Application.Run((Form) new FormActividades(ConfigurationManager.ConnectionStrings["CargarSinodales"].ConnectionString));
+    }
+  }
+}
