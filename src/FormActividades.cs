@@ -214,12 +214,12 @@ namespace CargarSinodales
       else if (!this.checkBoxJEF.Checked && this.checkBoxACT.Checked)
         str4 = str4.Replace("~~", "AND (dbo.ProfesoresActividades.clave_nombramiento NOT IN (117, 120, 122))");
       string sSQL = "";
-      // The activity query is appended to the subjects only when checkBoxACT is checked. With
-      // subjects unchecked, the activity query runs on its own.
+      // The activity query is appended to the subjects when checkBoxACT or checkBoxJEF is checked.
+      // With subjects unchecked, the activity query runs on its own.
       if (this.checkBoxMAT.Checked)
       {
         sSQL = str3;
-        if (this.checkBoxACT.Checked)
+        if (this.checkBoxACT.Checked || this.checkBoxJEF.Checked)
           sSQL = sSQL + " UNION " + str4;
       }
       else if (this.checkBoxACT.Checked || this.checkBoxJEF.Checked)
