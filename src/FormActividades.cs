@@ -1947,12 +1947,12 @@ namespace CargarSinodales
       this.AutoScaleMode = AutoScaleMode.None;
       this.BackColor = Color.FromArgb(220, 224, 235);
       this.ClientSize = new Size(1226, 872);
+      this.Controls.Add((Control) this.panelAvisoCopia);
       this.Controls.Add((Control) this.pictureBoxEspera);
       this.Controls.Add((Control) this.dataGridViewActividades);
       this.Controls.Add((Control) this.panelCONTROLES);
       this.Controls.Add((Control) this.labelTitulo);
       this.Controls.Add((Control) this.panelBotones);
-      this.Controls.Add((Control) this.panelAvisoCopia);
       this.Font = new Font("Calibri", 11.25f);
       this.ForeColor = Color.Black;
       this.FormBorderStyle = FormBorderStyle.FixedDialog;

@@ -71,9 +71,9 @@ namespace BuscaProfesores
       this.labelBuscar.Name = "labelBuscar";
       this.labelBuscar.TabIndex = 0;
       this.labelBuscar.Text = "Nombre o RPE:";
-      this.textBoxBuscar.Location = new Point(120, 12);
+      this.textBoxBuscar.Location = new Point(130, 12);
       this.textBoxBuscar.Name = "textBoxBuscar";
-      this.textBoxBuscar.Size = new Size(360, 26);
+      this.textBoxBuscar.Size = new Size(350, 26);
       this.textBoxBuscar.TabIndex = 1;
       this.textBoxBuscar.TextChanged += new EventHandler(this.textBoxBuscar_TextChanged);
       this.dataGridViewProfesores.AllowUserToAddRows = false;

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -31,6 +32,7 @@ namespace CargarSinodales.Tests
         Assert.Equal(PruebasCopiar.Actividad + "\r\n" + PruebasCopiar.Materia, Clipboard.GetText());
         Panel aviso = Pantalla.Control<Panel>(forma, "panelAvisoCopia");
         Assert.True(aviso.Visible);
+        Assert.Same(aviso, forma.GetChildAtPoint(new Point(aviso.Left + 5, aviso.Top + 5)));
         Pantalla.Esperar(() => !aviso.Visible);
       }
     }
