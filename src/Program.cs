@@ -9,8 +9,6 @@ namespace CargarSinodales
     [STAThread]
     private static void Main()
     {
-      Application.EnableVisualStyles();
-      Application.SetCompatibleTextRenderingDefault(false);
       Application.Run((Form) new FormActividades(ConfigurationManager.ConnectionStrings["CargarSinodales"].ConnectionString));
     }
   }
