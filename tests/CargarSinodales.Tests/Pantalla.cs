@@ -56,6 +56,15 @@ namespace CargarSinodales.Tests
       control.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[1] { argumentos.GetType() }, null).Invoke(control, new object[1] { argumentos });
     }
 
+    /// <summary>
+    /// Clicks a LinkLabel's link.
+    /// </summary>
+    internal static void Liga(Form forma, string nombre)
+    {
+      LinkLabel liga = Pantalla.Control<LinkLabel>(forma, nombre);
+      Pantalla.Evento(liga, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(liga.Links[0]));
+    }
+
     internal static void Esperar(Func<bool> listo)
     {
       DateTime limite = DateTime.Now.AddSeconds(20.0);

@@ -16,15 +16,13 @@ namespace CargarSinodales.Tests
         Pantalla.Control<TextBox>(dialogo, "textBoxBuscar").Text = busqueda;
         Pantalla.Control<Button>(dialogo, "buttonAceptar").PerformClick();
       });
-      LinkLabel liga = Pantalla.Control<LinkLabel>(forma, "linkLabelAGREGA_PROFESOR");
-      Pantalla.Evento(liga, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(liga.Links[0]));
+      Pantalla.Liga(forma, "linkLabelAGREGA_PROFESOR");
     }
 
     private static void Quitar(FormActividades forma, int index)
     {
       Pantalla.Control<ListBox>(forma, "listBoxPROFESORES").SelectedIndex = index;
-      LinkLabel liga = Pantalla.Control<LinkLabel>(forma, "linkLabelQUITAR_PROFESOR");
-      Pantalla.Evento(liga, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(liga.Links[0]));
+      Pantalla.Liga(forma, "linkLabelQUITAR_PROFESOR");
     }
 
     [Fact]
@@ -56,8 +54,7 @@ namespace CargarSinodales.Tests
       using (FormActividades forma = Pantalla.Abrir())
       {
         Pantalla.Responder(dialogo => dialogo.Close());
-        LinkLabel liga = Pantalla.Control<LinkLabel>(forma, "linkLabelAGREGA_PROFESOR");
-        Pantalla.Evento(liga, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(liga.Links[0]));
+        Pantalla.Liga(forma, "linkLabelAGREGA_PROFESOR");
         Assert.Equal(new object[1] { "[Todos]" }, Pantalla.Control<ListBox>(forma, "listBoxPROFESORES").Items.Cast<object>());
       }
     }

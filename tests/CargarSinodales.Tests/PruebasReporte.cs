@@ -197,14 +197,13 @@ namespace CargarSinodales.Tests
       Pantalla.Datos();
       using (FormActividades forma = Pantalla.Abrir())
       {
-        LinkLabel liga = Pantalla.Control<LinkLabel>(forma, "linkLabelMostrarPeriodos");
         ComboBox semestres = Pantalla.Control<ComboBox>(forma, "comboBoxCICLO");
-        Pantalla.Evento(liga, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(liga.Links[0]));
+        Pantalla.Liga(forma, "linkLabelMostrarPeriodos");
         Assert.Equal(new object[3] { "AGO-DIC 2026", "ENE-JUN 2026", "AGO-DIC 2025" }, semestres.Items.Cast<object>());
         semestres.SelectedIndex = 2;
         Pantalla.VerSinodales(forma);
         Assert.Equal(new string[1] { "5678 102" }, Pantalla.Claves(forma));
-        Pantalla.Evento(liga, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(liga.Links[0]));
+        Pantalla.Liga(forma, "linkLabelMostrarPeriodos");
         Assert.Equal(new object[2] { "AGO-DIC 2026", "ENE-JUN 2026" }, semestres.Items.Cast<object>());
       }
     }
