@@ -109,7 +109,8 @@ namespace CargarSinodales.Tests
 
     /// <summary>
     /// Answers the next modal dialog from inside its loop: a WinForms Timer finds it as the newest
-    /// open form.
+    /// open form. Mono's ShowDialog runs timers while it maps the dialog, before its loop starts;
+    /// a dialog closed then leaves ShowDialog waiting forever, so the answer waits for MessageLoop.
     /// </summary>
     internal static void Responder(Action<Form> respuesta)
     {
@@ -118,7 +119,7 @@ namespace CargarSinodales.Tests
       timer.Tick += (sender, e) =>
       {
         Form dialogo = Application.OpenForms[Application.OpenForms.Count - 1];
-        if (dialogo is FormActividades || !dialogo.Visible)
+        if (dialogo is FormActividades || !dialogo.Visible || !Application.MessageLoop)
           return;
         timer.Dispose();
         respuesta(dialogo);
