@@ -25,7 +25,7 @@ namespace CargarSinodales.Tests
     /// </summary>
     internal static void Datos(string sql = "")
     {
-      string raiz = AppDomain.CurrentDomain.BaseDirectory;
+      string raiz = Path.GetDirectoryName(typeof (Pantalla).Assembly.Location);
       while (!File.Exists(Path.Combine(raiz, "stubs", "sample.sql")))
         raiz = Path.GetDirectoryName(raiz.TrimEnd(Path.DirectorySeparatorChar));
       string vaciar = "TRUNCATE dbo.Facultad, dbo.AutoridadesXCargos, dbo.Profesores, dbo.Actividades, dbo.CiclosEscolares, dbo.MotivosDisponibilidad, dbo.Materias, dbo.MateriasxPlanEstudio, dbo.ProfesoresMateriasHorario, dbo.ProfesoresActividades;";
