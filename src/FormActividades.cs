@@ -156,7 +156,9 @@ namespace CargarSinodales
         // The semester filter sits on CiclosEscolares, so the same text serves both queries.
         string str5 = " WHERE(dbo.CiclosEscolares.clave_ciclo_escolar = @clave_ciclo_escolar) AND(dbo.CiclosEscolares.periodo = @periodo) ";
         // The combo items are added in PERIODOS row order, so the selected index is also the row
-        // index.
+        // index. With no semester selected, there is nothing to show.
+        if (this.comboBoxCICLO.SelectedIndex < 0)
+          return;
         cicloParametro = this.PERIODOS.Rows[this.comboBoxCICLO.SelectedIndex]["clave_ciclo_escolar"].ToString();
         periodoParametro = this.PERIODOS.Rows[this.comboBoxCICLO.SelectedIndex]["periodo"].ToString();
         str2 = str5;
@@ -242,14 +244,14 @@ namespace CargarSinodales
       if (fechaModifParametro != null)
         sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@fecha_modificacion", fechaModifParametro);
       DataTable dataTable = new DataTable();
-      // A failed query leaves dataTable empty, so the grid simply shows no rows.
+      // A failed query is reported, and leaves dataTable empty, so the grid shows no rows.
       try
       {
         sqlDataAdapter.Fill(dataTable);
       }
       catch (Exception ex)
       {
-        string str5 = ex.ToString();
+        int num = (int) MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       string Dias = "";
       string Horario = "";
@@ -535,24 +537,29 @@ namespace CargarSinodales
       int num1 = 0;
       DateTime dateTime1 = DateTime.Parse(txt_ini);
       int int32 = Convert.ToInt32(dias[0].ToString());
-      // Walks forward to the first weekday in dias, adding n_horas for each class day it passes.
-      // In the example above, Wed and Fri add 4, and the walk stops on Mon 2024/01/08.
-      while ((int) dateTime1.DayOfWeek != int32)
+      DateTime dateTime2 = DateTime.Parse(txt_fin);
+      // Walks forward to the first weekday in dias, adding n_horas for each class day it passes,
+      // and stops past the end date. In the example above, Wed and Fri add 4, and the walk stops
+      // on Mon 2024/01/08.
+      while ((int) dateTime1.DayOfWeek != int32 && dateTime1 <= dateTime2)
       {
         if (dias.Contains(((int) dateTime1.DayOfWeek).ToString()))
           num1 += n_horas;
         dateTime1 = dateTime1.AddDays(1.0);
       }
-      DateTime dateTime2 = DateTime.Parse(txt_fin);
       int num2 = Convert.ToInt32(dias[dias.Length - 1].ToString());
-      // Walks backward from the end to the last weekday in dias, adding class days on the way. In
-      // the example, Friday is already the last digit, so it adds nothing.
-      while ((int) dateTime2.DayOfWeek != num2)
+      // Walks backward from the end to the last weekday in dias, adding class days on the way,
+      // and stops before dateTime1. In the example, Friday is already the last digit, so it adds
+      // nothing.
+      while ((int) dateTime2.DayOfWeek != num2 && dateTime2 >= dateTime1)
       {
         if (dias.Contains(((int) dateTime2.DayOfWeek).ToString()))
           num1 += n_horas;
         dateTime2 = dateTime2.AddDays(-1.0);
       }
+      // When the walks meet, a range shorter than a week, every class day is already counted.
+      if (dateTime2 < dateTime1)
+        return num1;
       // Both dates now sit on the first and last class weekday of a week. Each week from dateTime1
       // to dateTime2 therefore holds every day in dias: (12 − 8) / 7 + 1 = 1 week.
       int num3 = (int) (dateTime2 - dateTime1).TotalDays / 7 + 1;
@@ -642,8 +649,9 @@ namespace CargarSinodales
       {
         new SqlDataAdapter(selectCommandText, this.CADENA_CONEXION).Fill(this.PERIODOS);
       }
-      catch
+      catch (Exception ex)
       {
+        int num = (int) MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       this.comboBoxCICLO.Items.Clear();
       // caso "2" keeps only the first two periods; any other value lists them all.
@@ -686,7 +694,8 @@ namespace CargarSinodales
 
     /// <summary>
     /// Presets the date pickers to the school cycle that contains today's server date. With no such
-    /// cycle, it uses Aug 1–Dec 31 from August on, and Jan 1–Jul 31 otherwise.
+    /// cycle, it uses Aug 1–Dec 31 from August on, and Jan 1–Jul 31 otherwise. When the server's
+    /// date can't be read, the pickers are left as they are.
     /// </summary>
     private void obtenFechasSemestreActual()
     {
@@ -716,6 +725,8 @@ namespace CargarSinodales
         catch (Exception)
         {
         }
+        if (dataTableHoy.Rows.Count <= 0)
+          return;
         DateTime date = DateTime.Parse(dataTableHoy.Rows[0]["hoy"].ToString()).Date;
         if (date.Month >= 8)
         {
@@ -734,7 +745,7 @@ namespace CargarSinodales
 
     /// <summary>
     /// Uses the first Facultad row. It also stores the faculty name that goes into the Excel
-    /// header.
+    /// header. Returns "" when there is none or the query fails.
     /// </summary>
     private string obtenSubUnidadOrganizacional()
     {
@@ -749,6 +760,8 @@ namespace CargarSinodales
         selectCommandText = ex.ToString();
         return "";
       }
+      if (dataTable.Rows.Count <= 0)
+        return "";
       this.NOMBRE_FACULTAD = dataTable.Rows[0]["nombre"].ToString();
       return dataTable.Rows[0]["id_dependencia"].ToString();
     }

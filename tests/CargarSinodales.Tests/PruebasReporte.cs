@@ -67,6 +67,7 @@ namespace CargarSinodales.Tests
     [InlineData("'2026-12-14'", "'2027-01-08'", "108")]
     [InlineData("'2026-08-01'", "'2026-08-21'", "96")]
     [InlineData("'2026-12-01'", "'2027-01-08'", "98")]
+    [InlineData("'2026-12-09'", "'2027-01-08'", "104")]
     [InlineData("'2026-08-01'", "'2027-01-08'", "0")]
     public void LasHorasDelCursoDescuentanSoloLaParteDeVacacionesDentroDeLaVigencia(string inicioVacaciones, string finVacaciones, string horas)
     {
