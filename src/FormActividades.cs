@@ -792,27 +792,7 @@ namespace CargarSinodales
     /// </summary>
     private void dateTimePickerFechaInicio_CloseUp(object sender, EventArgs e)
     {
-      TextBox textBoxFechaInicio = this.textBoxFechaInicio;
-      string[] strArray = new string[5];
-      int index1 = 0;
-      DateTime date = this.dateTimePickerFechaInicio.Value;
-      DateTime local1 = date.Date;
-      string str1 = local1.Day.ToString().PadLeft(2, '0');
-      strArray[index1] = str1;
-      strArray[1] = "/";
-      int index2 = 2;
-      date = this.dateTimePickerFechaInicio.Value;
-      local1 = date.Date;
-      string str2 = local1.Month.ToString().PadLeft(2, '0');
-      strArray[index2] = str2;
-      strArray[3] = "/";
-      int index3 = 4;
-      date = this.dateTimePickerFechaInicio.Value;
-      local1 = date.Date;
-      string str3 = local1.Year.ToString().PadLeft(4, '0');
-      strArray[index3] = str3;
-      string str4 = string.Concat(strArray);
-      textBoxFechaInicio.Text = str4;
+      this.textBoxFechaInicio.Text = this.dateTimePickerFechaInicio.Value.Day.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFechaInicio.Value.Month.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFechaInicio.Value.Year.ToString().PadLeft(4, '0');
       this.limpiaReporte();
     }
 
@@ -824,27 +804,7 @@ namespace CargarSinodales
 
     private void dateTimePickerFechaFinal_CloseUp(object sender, EventArgs e)
     {
-      TextBox textBoxFechaFinal = this.textBoxFechaFinal;
-      string[] strArray = new string[5];
-      int index1 = 0;
-      DateTime date = this.dateTimePickerFechaFinal.Value;
-      DateTime local1 = date.Date;
-      string str1 = local1.Day.ToString().PadLeft(2, '0');
-      strArray[index1] = str1;
-      strArray[1] = "/";
-      int index2 = 2;
-      date = this.dateTimePickerFechaFinal.Value;
-      local1 = date.Date;
-      string str2 = local1.Month.ToString().PadLeft(2, '0');
-      strArray[index2] = str2;
-      strArray[3] = "/";
-      int index3 = 4;
-      date = this.dateTimePickerFechaFinal.Value;
-      local1 = date.Date;
-      string str3 = local1.Year.ToString().PadLeft(4, '0');
-      strArray[index3] = str3;
-      string str4 = string.Concat(strArray);
-      textBoxFechaFinal.Text = str4;
+      this.textBoxFechaFinal.Text = this.dateTimePickerFechaFinal.Value.Day.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFechaFinal.Value.Month.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFechaFinal.Value.Year.ToString().PadLeft(4, '0');
       this.limpiaReporte();
     }
 
@@ -938,53 +898,11 @@ namespace CargarSinodales
       {
         try
         {
-          DateTime dateTime1 = DateTime.Parse(this.textBoxFechaInicio.Text);
-          this.dateTimePickerFechaInicio.Value = dateTime1;
-          TextBox textBoxFechaInicio = this.textBoxFechaInicio;
-          string[] strArray1 = new string[5];
-          int index1 = 0;
-          DateTime date = this.dateTimePickerFechaInicio.Value;
-          DateTime local1 = date.Date;
-          string str1 = local1.Day.ToString().PadLeft(2, '0');
-          strArray1[index1] = str1;
-          strArray1[1] = "/";
-          int index2 = 2;
-          date = this.dateTimePickerFechaInicio.Value;
-          local1 = date.Date;
-          string str2 = local1.Month.ToString().PadLeft(2, '0');
-          strArray1[index2] = str2;
-          strArray1[3] = "/";
-          int index3 = 4;
-          date = this.dateTimePickerFechaInicio.Value;
-          local1 = date.Date;
-          string str3 = local1.Year.ToString().PadLeft(4, '0');
-          strArray1[index3] = str3;
-          string str4 = string.Concat(strArray1);
+          this.dateTimePickerFechaInicio.Value = DateTime.Parse(this.textBoxFechaInicio.Text);
           // Setting the text fires TextChanged, which keeps radioButtonX_FECHA checked.
-          textBoxFechaInicio.Text = str4;
-          DateTime dateTime2 = DateTime.Parse(this.textBoxFechaFinal.Text);
-          this.dateTimePickerFechaFinal.Value = dateTime2;
-          TextBox textBoxFechaFinal = this.textBoxFechaFinal;
-          string[] strArray2 = new string[5];
-          int index4 = 0;
-          DateTime dateTime3 = this.dateTimePickerFechaFinal.Value;
-          DateTime local2 = dateTime3.Date;
-          string str5 = local2.Day.ToString().PadLeft(2, '0');
-          strArray2[index4] = str5;
-          strArray2[1] = "/";
-          int index5 = 2;
-          dateTime3 = this.dateTimePickerFechaFinal.Value;
-          local2 = dateTime3.Date;
-          string str6 = local2.Month.ToString().PadLeft(2, '0');
-          strArray2[index5] = str6;
-          strArray2[3] = "/";
-          int index6 = 4;
-          dateTime3 = this.dateTimePickerFechaFinal.Value;
-          local2 = dateTime3.Date;
-          string str7 = local2.Year.ToString().PadLeft(4, '0');
-          strArray2[index6] = str7;
-          string str8 = string.Concat(strArray2);
-          textBoxFechaFinal.Text = str8;
+          this.textBoxFechaInicio.Text = this.dateTimePickerFechaInicio.Value.Day.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFechaInicio.Value.Month.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFechaInicio.Value.Year.ToString().PadLeft(4, '0');
+          this.dateTimePickerFechaFinal.Value = DateTime.Parse(this.textBoxFechaFinal.Text);
+          this.textBoxFechaFinal.Text = this.dateTimePickerFechaFinal.Value.Day.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFechaFinal.Value.Month.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFechaFinal.Value.Year.ToString().PadLeft(4, '0');
         }
         catch
         {
@@ -996,31 +914,10 @@ namespace CargarSinodales
       {
         try
         {
-          DateTime dateTime = DateTime.Parse(this.textBoxFECHA_MODIF.Text);
-          this.dateTimePickerFECHA_MODIF.Value = dateTime;
-          TextBox textBoxFechaModif = this.textBoxFECHA_MODIF;
-          string[] strArray1 = new string[5];
-          int index1 = 0;
-          DateTime date = this.dateTimePickerFECHA_MODIF.Value;
-          DateTime local1 = date.Date;
-          string str1 = local1.Day.ToString().PadLeft(2, '0');
-          strArray1[index1] = str1;
-          strArray1[1] = "/";
-          int index2 = 2;
-          date = this.dateTimePickerFECHA_MODIF.Value;
-          local1 = date.Date;
-          string str2 = local1.Month.ToString().PadLeft(2, '0');
-          strArray1[index2] = str2;
-          strArray1[3] = "/";
-          int index3 = 4;
-          date = this.dateTimePickerFECHA_MODIF.Value;
-          local1 = date.Date;
-          string str3 = local1.Year.ToString().PadLeft(4, '0');
-          strArray1[index3] = str3;
-          string str4 = string.Concat(strArray1);
+          this.dateTimePickerFECHA_MODIF.Value = DateTime.Parse(this.textBoxFECHA_MODIF.Text);
           // Setting this text fires textBoxFECHA_MODIF_TextChanged, which checks the modification
           // filter.
-          textBoxFechaModif.Text = str4;
+          this.textBoxFECHA_MODIF.Text = this.dateTimePickerFECHA_MODIF.Value.Day.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFECHA_MODIF.Value.Month.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFECHA_MODIF.Value.Year.ToString().PadLeft(4, '0');
         }
         catch
         {
@@ -1163,27 +1060,7 @@ namespace CargarSinodales
 
     private void dateTimePickerFECHA_MODIF_CloseUp(object sender, EventArgs e)
     {
-      TextBox textBoxFechaModif = this.textBoxFECHA_MODIF;
-      string[] strArray = new string[5];
-      int index1 = 0;
-      DateTime date = this.dateTimePickerFECHA_MODIF.Value;
-      DateTime local1 = date.Date;
-      string str1 = local1.Day.ToString().PadLeft(2, '0');
-      strArray[index1] = str1;
-      strArray[1] = "/";
-      int index2 = 2;
-      date = this.dateTimePickerFECHA_MODIF.Value;
-      local1 = date.Date;
-      string str2 = local1.Month.ToString().PadLeft(2, '0');
-      strArray[index2] = str2;
-      strArray[3] = "/";
-      int index3 = 4;
-      date = this.dateTimePickerFECHA_MODIF.Value;
-      local1 = date.Date;
-      string str3 = local1.Year.ToString().PadLeft(4, '0');
-      strArray[index3] = str3;
-      string str4 = string.Concat(strArray);
-      textBoxFechaModif.Text = str4;
+      this.textBoxFECHA_MODIF.Text = this.dateTimePickerFECHA_MODIF.Value.Day.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFECHA_MODIF.Value.Month.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFECHA_MODIF.Value.Year.ToString().PadLeft(4, '0');
       this.limpiaReporte();
     }
 
