@@ -142,10 +142,8 @@ namespace CargarSinodales
           })[0] + ", ";
         condrpe = " IN (" + condrpe.TrimEnd(' ', ',') + ") ";
       }
-      string str1 = "";
-      string str2 = "";
-      string str3;
-      string str4;
+      string periodocond1 = "";
+      string periodocond2 = "";
       string cicloParametro = null;
       string periodoParametro = null;
       string fechaInicioParametro = null;
@@ -154,39 +152,37 @@ namespace CargarSinodales
       if (this.radioButtonX_CICLO.Checked)
       {
         // The semester filter sits on CiclosEscolares, so the same text serves both queries.
-        string str5 = " WHERE(dbo.CiclosEscolares.clave_ciclo_escolar = @clave_ciclo_escolar) AND(dbo.CiclosEscolares.periodo = @periodo) ";
+        string ciclocond = " WHERE(dbo.CiclosEscolares.clave_ciclo_escolar = @clave_ciclo_escolar) AND(dbo.CiclosEscolares.periodo = @periodo) ";
         // The combo items are added in PERIODOS row order, so the selected index is also the row
         // index. With no semester selected, there is nothing to show.
         if (this.comboBoxCICLO.SelectedIndex < 0)
           return;
         cicloParametro = this.PERIODOS.Rows[this.comboBoxCICLO.SelectedIndex]["clave_ciclo_escolar"].ToString();
         periodoParametro = this.PERIODOS.Rows[this.comboBoxCICLO.SelectedIndex]["periodo"].ToString();
-        str2 = str5;
-        str1 = str5;
+        periodocond2 = ciclocond;
+        periodocond1 = ciclocond;
       }
       else if (this.radioButtonX_FECHA.Checked)
       {
         // Dates are built as zero-padded "yyyy/MM/dd" to match CONVERT style 111 on the server, so
         // the string comparison follows date order. Only assignments that lie wholly inside the
         // range are returned.
-        str3 = this.dateTimePickerFechaInicio.Value.Year.ToString().PadLeft(4, '0') + "/" + this.dateTimePickerFechaInicio.Value.Month.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFechaInicio.Value.Day.ToString().PadLeft(2, '0');
-        str4 = this.dateTimePickerFechaFinal.Value.Year.ToString().PadLeft(4, '0') + "/" + this.dateTimePickerFechaFinal.Value.Month.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFechaFinal.Value.Day.ToString().PadLeft(2, '0');
-        fechaInicioParametro = str3;
-        fechaFinalParametro = str4;
-        str1 = " WHERE     (CONVERT (VARCHAR, dbo.ProfesoresMateriasHorario.vigencia_inicial, 111) >= @fecha_inicio) AND (CONVERT (VARCHAR, dbo.ProfesoresMateriasHorario.vigencia_final, 111) <= @fecha_final) ";
-        str2 = " WHERE     (CONVERT (VARCHAR, dbo.ProfesoresActividades.vigencia_inicial, 111) >= @fecha_inicio) AND (CONVERT (VARCHAR, dbo.ProfesoresActividades.vigencia_final, 111) <= @fecha_final) ";
+        fechaInicioParametro = this.dateTimePickerFechaInicio.Value.Year.ToString().PadLeft(4, '0') + "/" + this.dateTimePickerFechaInicio.Value.Month.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFechaInicio.Value.Day.ToString().PadLeft(2, '0');
+        fechaFinalParametro = this.dateTimePickerFechaFinal.Value.Year.ToString().PadLeft(4, '0') + "/" + this.dateTimePickerFechaFinal.Value.Month.ToString().PadLeft(2, '0') + "/" + this.dateTimePickerFechaFinal.Value.Day.ToString().PadLeft(2, '0');
+        periodocond1 = " WHERE     (CONVERT (VARCHAR, dbo.ProfesoresMateriasHorario.vigencia_inicial, 111) >= @fecha_inicio) AND (CONVERT (VARCHAR, dbo.ProfesoresMateriasHorario.vigencia_final, 111) <= @fecha_final) ";
+        periodocond2 = " WHERE     (CONVERT (VARCHAR, dbo.ProfesoresActividades.vigencia_inicial, 111) >= @fecha_inicio) AND (CONVERT (VARCHAR, dbo.ProfesoresActividades.vigencia_final, 111) <= @fecha_final) ";
       }
-      string viginivigfincond1 = "";
-      string viginivigfincond2 = "";
+      string tipocond1 = "";
+      string tipocond2 = "";
       string fmodifcond1 = "";
       string fmodifcond2 = "";
       // Index 0 "Definitivas" keeps reason '1000', index 1 "Por Propuesta" keeps every other
       // reason, and index 2 "Todas" adds no condition.
       if (this.comboBoxTIPO.SelectedIndex != 2)
       {
-        string str5 = this.comboBoxTIPO.SelectedIndex != 0 ? "<>" : "=";
-        viginivigfincond1 = " AND (dbo.ProfesoresMateriasHorario.id_motivo_disponibilidad " + str5 + " '1000') ";
-        viginivigfincond2 = " AND (dbo.ProfesoresActividades.id_motivo_disponibilidad " + str5 + " '1000') ";
+        string operadorTipo = this.comboBoxTIPO.SelectedIndex != 0 ? "<>" : "=";
+        tipocond1 = " AND (dbo.ProfesoresMateriasHorario.id_motivo_disponibilidad " + operadorTipo + " '1000') ";
+        tipocond2 = " AND (dbo.ProfesoresActividades.id_motivo_disponibilidad " + operadorTipo + " '1000') ";
       }
       if (this.checkBoxFECHA_MODIF.Checked)
       {
@@ -203,33 +199,32 @@ namespace CargarSinodales
       // Subject query. Its column list and order must match the activity query, because both go
       // through UNION. "clave_tipologia IS NOT NULL" drops subjects that found no study-plan row
       // in the outer join.
-      str3 = " SELECT    CONVERT(VARCHAR, dbo.ProfesoresMateriasHorario.vigencia_inicial, 111) AS vigencia_inicial, CONVERT(VARCHAR, dbo.ProfesoresMateriasHorario.vigencia_final, 111) AS vigencia_final,            dbo.ProfesoresMateriasHorario.rpe_profesor, dbo.ProfesoresMateriasHorario.clave_nombramiento, dbo.ProfesoresMateriasHorario.clave_percepcion, '" + this.VERDADERO + "' AS es_materia, CONVERT(VARCHAR,            dbo.ProfesoresMateriasHorario.clave_materia) AS clave, dbo.ProfesoresMateriasHorario.clave_grupo, dbo.Materias.clave_clasificacion AS fun_sfun_det, dbo.ProfesoresMateriasHorario.hora_inicio,            dbo.ProfesoresMateriasHorario.hora_final, dbo.ProfesoresMateriasHorario.dias, CONVERT(VARCHAR, dbo.MateriasxPlanEstudio.clave_tipologia) AS clave_tipologia, '' AS fecha_creacion, CONVERT(VARCHAR,            dbo.CiclosEscolares.inicio_periodo_vacacional, 111) AS inicio_periodo_vacacional, CONVERT(VARCHAR, dbo.CiclosEscolares.fin_periodo_vacacional, 111) AS fin_periodo_vacacional, CONVERT(VARCHAR,            dbo.ProfesoresMateriasHorario.fecha_modificacion, 111) AS fecha_modificacion, dbo.ProfesoresMateriasHorario.id_motivo_disponibilidad, dbo.MotivosDisponibilidad.nombre AS desc_motivo,            dbo.ProfesoresMateriasHorario.justificacion_siia, CONVERT(VARCHAR, dbo.ProfesoresMateriasHorario.clave_materia) AS clave_actividad " + " FROM      dbo.CiclosEscolares RIGHT OUTER JOIN            dbo.ProfesoresMateriasHorario INNER JOIN            dbo.MotivosDisponibilidad ON dbo.ProfesoresMateriasHorario.id_motivo_disponibilidad = dbo.MotivosDisponibilidad.id_motivo_disponibilidad ON            dbo.CiclosEscolares.clave_ciclo_escolar = dbo.ProfesoresMateriasHorario.clave_ciclo_escolar AND dbo.CiclosEscolares.periodo = dbo.ProfesoresMateriasHorario.periodo LEFT OUTER JOIN            dbo.Materias INNER JOIN            dbo.MateriasxPlanEstudio ON dbo.Materias.clave_materia = dbo.MateriasxPlanEstudio.clave_materia ON dbo.ProfesoresMateriasHorario.clave_materia = dbo.MateriasxPlanEstudio.clave_materia AND            dbo.ProfesoresMateriasHorario.clave_carrera_materia = dbo.MateriasxPlanEstudio.clave_carrera AND            dbo.ProfesoresMateriasHorario.clave_plan_estudios = dbo.MateriasxPlanEstudio.clave_plan_estudios " + str1 + " AND (dbo.ProfesoresMateriasHorario.enviar_a_nomina = 1) " + " GROUP BY  CONVERT(VARCHAR, dbo.ProfesoresMateriasHorario.vigencia_inicial, 111), CONVERT(VARCHAR, dbo.ProfesoresMateriasHorario.vigencia_final, 111), dbo.ProfesoresMateriasHorario.rpe_profesor,            dbo.ProfesoresMateriasHorario.clave_nombramiento, dbo.ProfesoresMateriasHorario.clave_percepcion, dbo.ProfesoresMateriasHorario.clave_materia, dbo.ProfesoresMateriasHorario.clave_grupo,            dbo.ProfesoresMateriasHorario.hora_inicio, dbo.ProfesoresMateriasHorario.hora_final, dbo.ProfesoresMateriasHorario.dias, CONVERT(VARCHAR, dbo.MateriasxPlanEstudio.clave_tipologia),            CONVERT(VARCHAR, dbo.CiclosEscolares.inicio_periodo_vacacional, 111), CONVERT(VARCHAR, dbo.CiclosEscolares.fin_periodo_vacacional, 111), dbo.Materias.clave_clasificacion, CONVERT(VARCHAR,            dbo.ProfesoresMateriasHorario.fecha_modificacion, 111), dbo.ProfesoresMateriasHorario.id_motivo_disponibilidad, dbo.MotivosDisponibilidad.nombre, dbo.ProfesoresMateriasHorario.justificacion_siia,            CONVERT(VARCHAR, dbo.ProfesoresMateriasHorario.clave_materia) " + " HAVING    (dbo.ProfesoresMateriasHorario.rpe_profesor " + condrpe + ") AND (CONVERT(VARCHAR, dbo.MateriasxPlanEstudio.clave_tipologia) IS NOT NULL) " + viginivigfincond1 + fmodifcond1 + "           AND (dbo.MotivosDisponibilidad.nombre LIKE '" + justificacionCondition + "%') ";
+      string sqlMaterias = " SELECT    CONVERT(VARCHAR, dbo.ProfesoresMateriasHorario.vigencia_inicial, 111) AS vigencia_inicial, CONVERT(VARCHAR, dbo.ProfesoresMateriasHorario.vigencia_final, 111) AS vigencia_final,            dbo.ProfesoresMateriasHorario.rpe_profesor, dbo.ProfesoresMateriasHorario.clave_nombramiento, dbo.ProfesoresMateriasHorario.clave_percepcion, '" + this.VERDADERO + "' AS es_materia, CONVERT(VARCHAR,            dbo.ProfesoresMateriasHorario.clave_materia) AS clave, dbo.ProfesoresMateriasHorario.clave_grupo, dbo.Materias.clave_clasificacion AS fun_sfun_det, dbo.ProfesoresMateriasHorario.hora_inicio,            dbo.ProfesoresMateriasHorario.hora_final, dbo.ProfesoresMateriasHorario.dias, CONVERT(VARCHAR, dbo.MateriasxPlanEstudio.clave_tipologia) AS clave_tipologia, '' AS fecha_creacion, CONVERT(VARCHAR,            dbo.CiclosEscolares.inicio_periodo_vacacional, 111) AS inicio_periodo_vacacional, CONVERT(VARCHAR, dbo.CiclosEscolares.fin_periodo_vacacional, 111) AS fin_periodo_vacacional, CONVERT(VARCHAR,            dbo.ProfesoresMateriasHorario.fecha_modificacion, 111) AS fecha_modificacion, dbo.ProfesoresMateriasHorario.id_motivo_disponibilidad, dbo.MotivosDisponibilidad.nombre AS desc_motivo,            dbo.ProfesoresMateriasHorario.justificacion_siia, CONVERT(VARCHAR, dbo.ProfesoresMateriasHorario.clave_materia) AS clave_actividad " + " FROM      dbo.CiclosEscolares RIGHT OUTER JOIN            dbo.ProfesoresMateriasHorario INNER JOIN            dbo.MotivosDisponibilidad ON dbo.ProfesoresMateriasHorario.id_motivo_disponibilidad = dbo.MotivosDisponibilidad.id_motivo_disponibilidad ON            dbo.CiclosEscolares.clave_ciclo_escolar = dbo.ProfesoresMateriasHorario.clave_ciclo_escolar AND dbo.CiclosEscolares.periodo = dbo.ProfesoresMateriasHorario.periodo LEFT OUTER JOIN            dbo.Materias INNER JOIN            dbo.MateriasxPlanEstudio ON dbo.Materias.clave_materia = dbo.MateriasxPlanEstudio.clave_materia ON dbo.ProfesoresMateriasHorario.clave_materia = dbo.MateriasxPlanEstudio.clave_materia AND            dbo.ProfesoresMateriasHorario.clave_carrera_materia = dbo.MateriasxPlanEstudio.clave_carrera AND            dbo.ProfesoresMateriasHorario.clave_plan_estudios = dbo.MateriasxPlanEstudio.clave_plan_estudios " + periodocond1 + " AND (dbo.ProfesoresMateriasHorario.enviar_a_nomina = 1) " + " GROUP BY  CONVERT(VARCHAR, dbo.ProfesoresMateriasHorario.vigencia_inicial, 111), CONVERT(VARCHAR, dbo.ProfesoresMateriasHorario.vigencia_final, 111), dbo.ProfesoresMateriasHorario.rpe_profesor,            dbo.ProfesoresMateriasHorario.clave_nombramiento, dbo.ProfesoresMateriasHorario.clave_percepcion, dbo.ProfesoresMateriasHorario.clave_materia, dbo.ProfesoresMateriasHorario.clave_grupo,            dbo.ProfesoresMateriasHorario.hora_inicio, dbo.ProfesoresMateriasHorario.hora_final, dbo.ProfesoresMateriasHorario.dias, CONVERT(VARCHAR, dbo.MateriasxPlanEstudio.clave_tipologia),            CONVERT(VARCHAR, dbo.CiclosEscolares.inicio_periodo_vacacional, 111), CONVERT(VARCHAR, dbo.CiclosEscolares.fin_periodo_vacacional, 111), dbo.Materias.clave_clasificacion, CONVERT(VARCHAR,            dbo.ProfesoresMateriasHorario.fecha_modificacion, 111), dbo.ProfesoresMateriasHorario.id_motivo_disponibilidad, dbo.MotivosDisponibilidad.nombre, dbo.ProfesoresMateriasHorario.justificacion_siia,            CONVERT(VARCHAR, dbo.ProfesoresMateriasHorario.clave_materia) " + " HAVING    (dbo.ProfesoresMateriasHorario.rpe_profesor " + condrpe + ") AND (CONVERT(VARCHAR, dbo.MateriasxPlanEstudio.clave_tipologia) IS NOT NULL) " + tipocond1 + fmodifcond1 + "           AND (dbo.MotivosDisponibilidad.nombre LIKE '" + justificacionCondition + "%') ";
       // Activity query. The group is always '00' and the tipología is empty. "~~" is a placeholder
       // that the code below fills with the appointment filter.
-      str4 = "SELECT     CONVERT(VARCHAR, dbo.ProfesoresActividades.vigencia_inicial, 111) AS vigencia_inicial, CONVERT(VARCHAR, dbo.ProfesoresActividades.vigencia_final, 111) AS vigencia_final,            dbo.ProfesoresActividades.rpe_profesor, dbo.ProfesoresActividades.clave_nombramiento, dbo.ProfesoresActividades.clave_percepcion, '" + this.FALSO + "' AS es_materia, dbo.Actividades.Clave_siia AS clave,            '00' AS clave_grupo, dbo.Actividades.clave_clasificacion AS fun_sfun_det, dbo.ProfesoresActividades.hora_inicio, dbo.ProfesoresActividades.hora_final, dbo.ProfesoresActividades.dias, '' AS clave_tipologia,            CONVERT(VARCHAR, dbo.Actividades.fecha_creacion, 111) AS fecha_creacion, CONVERT(VARCHAR, dbo.CiclosEscolares.inicio_periodo_vacacional, 111) AS inicio_periodo_vacacional, CONVERT(VARCHAR,            dbo.CiclosEscolares.fin_periodo_vacacional, 111) AS fin_periodo_vacacional, CONVERT(VARCHAR, dbo.ProfesoresActividades.fecha_modificacion, 111) AS fecha_modificacion,            dbo.ProfesoresActividades.id_motivo_disponibilidad, dbo.MotivosDisponibilidad.nombre AS desc_motivo, dbo.ProfesoresActividades.justificacion_siia, dbo.Actividades.clave_actividad " + " FROM      dbo.ProfesoresActividades INNER JOIN            dbo.Actividades ON dbo.ProfesoresActividades.clave_actividad = dbo.Actividades.clave_actividad INNER JOIN            dbo.MotivosDisponibilidad ON dbo.ProfesoresActividades.id_motivo_disponibilidad = dbo.MotivosDisponibilidad.id_motivo_disponibilidad LEFT OUTER JOIN            dbo.CiclosEscolares ON dbo.ProfesoresActividades.clave_ciclo_escolar = dbo.CiclosEscolares.clave_ciclo_escolar AND dbo.ProfesoresActividades.periodo = dbo.CiclosEscolares.periodo " + str2 + " AND (dbo.ProfesoresActividades.enviar_a_nomina = 1) " + " GROUP BY  CONVERT(VARCHAR, dbo.ProfesoresActividades.vigencia_inicial, 111), CONVERT(VARCHAR, dbo.ProfesoresActividades.vigencia_final, 111), dbo.ProfesoresActividades.rpe_profesor,            dbo.ProfesoresActividades.clave_nombramiento, dbo.ProfesoresActividades.clave_percepcion, dbo.Actividades.Clave_siia, dbo.Actividades.clave_clasificacion, dbo.ProfesoresActividades.hora_inicio,            dbo.ProfesoresActividades.hora_final, dbo.ProfesoresActividades.dias, CONVERT(VARCHAR, dbo.Actividades.fecha_creacion, 111), CONVERT(VARCHAR, dbo.CiclosEscolares.inicio_periodo_vacacional, 111),            CONVERT(VARCHAR, dbo.CiclosEscolares.fin_periodo_vacacional, 111), CONVERT(VARCHAR, dbo.ProfesoresActividades.fecha_modificacion, 111), dbo.ProfesoresActividades.id_motivo_disponibilidad,            dbo.MotivosDisponibilidad.nombre, dbo.ProfesoresActividades.justificacion_siia, dbo.Actividades.clave_actividad " + " HAVING    (dbo.ProfesoresActividades.rpe_profesor " + condrpe + ") " + viginivigfincond2 + fmodifcond2 + "           AND (dbo.MotivosDisponibilidad.nombre LIKE '" + justificacionCondition + "%') ~~ ";
+      string sqlActividades = "SELECT     CONVERT(VARCHAR, dbo.ProfesoresActividades.vigencia_inicial, 111) AS vigencia_inicial, CONVERT(VARCHAR, dbo.ProfesoresActividades.vigencia_final, 111) AS vigencia_final,            dbo.ProfesoresActividades.rpe_profesor, dbo.ProfesoresActividades.clave_nombramiento, dbo.ProfesoresActividades.clave_percepcion, '" + this.FALSO + "' AS es_materia, dbo.Actividades.Clave_siia AS clave,            '00' AS clave_grupo, dbo.Actividades.clave_clasificacion AS fun_sfun_det, dbo.ProfesoresActividades.hora_inicio, dbo.ProfesoresActividades.hora_final, dbo.ProfesoresActividades.dias, '' AS clave_tipologia,            CONVERT(VARCHAR, dbo.Actividades.fecha_creacion, 111) AS fecha_creacion, CONVERT(VARCHAR, dbo.CiclosEscolares.inicio_periodo_vacacional, 111) AS inicio_periodo_vacacional, CONVERT(VARCHAR,            dbo.CiclosEscolares.fin_periodo_vacacional, 111) AS fin_periodo_vacacional, CONVERT(VARCHAR, dbo.ProfesoresActividades.fecha_modificacion, 111) AS fecha_modificacion,            dbo.ProfesoresActividades.id_motivo_disponibilidad, dbo.MotivosDisponibilidad.nombre AS desc_motivo, dbo.ProfesoresActividades.justificacion_siia, dbo.Actividades.clave_actividad " + " FROM      dbo.ProfesoresActividades INNER JOIN            dbo.Actividades ON dbo.ProfesoresActividades.clave_actividad = dbo.Actividades.clave_actividad INNER JOIN            dbo.MotivosDisponibilidad ON dbo.ProfesoresActividades.id_motivo_disponibilidad = dbo.MotivosDisponibilidad.id_motivo_disponibilidad LEFT OUTER JOIN            dbo.CiclosEscolares ON dbo.ProfesoresActividades.clave_ciclo_escolar = dbo.CiclosEscolares.clave_ciclo_escolar AND dbo.ProfesoresActividades.periodo = dbo.CiclosEscolares.periodo " + periodocond2 + " AND (dbo.ProfesoresActividades.enviar_a_nomina = 1) " + " GROUP BY  CONVERT(VARCHAR, dbo.ProfesoresActividades.vigencia_inicial, 111), CONVERT(VARCHAR, dbo.ProfesoresActividades.vigencia_final, 111), dbo.ProfesoresActividades.rpe_profesor,            dbo.ProfesoresActividades.clave_nombramiento, dbo.ProfesoresActividades.clave_percepcion, dbo.Actividades.Clave_siia, dbo.Actividades.clave_clasificacion, dbo.ProfesoresActividades.hora_inicio,            dbo.ProfesoresActividades.hora_final, dbo.ProfesoresActividades.dias, CONVERT(VARCHAR, dbo.Actividades.fecha_creacion, 111), CONVERT(VARCHAR, dbo.CiclosEscolares.inicio_periodo_vacacional, 111),            CONVERT(VARCHAR, dbo.CiclosEscolares.fin_periodo_vacacional, 111), CONVERT(VARCHAR, dbo.ProfesoresActividades.fecha_modificacion, 111), dbo.ProfesoresActividades.id_motivo_disponibilidad,            dbo.MotivosDisponibilidad.nombre, dbo.ProfesoresActividades.justificacion_siia, dbo.Actividades.clave_actividad " + " HAVING    (dbo.ProfesoresActividades.rpe_profesor " + condrpe + ") " + tipocond2 + fmodifcond2 + "           AND (dbo.MotivosDisponibilidad.nombre LIKE '" + justificacionCondition + "%') ~~ ";
       // Both boxes checked means no appointment filter. Jefaturas alone keeps only appointments
       // 117, 120 and 122. Actividades alone excludes them.
       if (this.checkBoxJEF.Checked && this.checkBoxACT.Checked)
-        str4 = str4.Replace("~~", "");
+        sqlActividades = sqlActividades.Replace("~~", "");
       else if (this.checkBoxJEF.Checked && !this.checkBoxACT.Checked)
-        str4 = str4.Replace("~~", "AND (dbo.ProfesoresActividades.clave_nombramiento IN (117, 120, 122))");
+        sqlActividades = sqlActividades.Replace("~~", "AND (dbo.ProfesoresActividades.clave_nombramiento IN (117, 120, 122))");
       else if (!this.checkBoxJEF.Checked && this.checkBoxACT.Checked)
-        str4 = str4.Replace("~~", "AND (dbo.ProfesoresActividades.clave_nombramiento NOT IN (117, 120, 122))");
+        sqlActividades = sqlActividades.Replace("~~", "AND (dbo.ProfesoresActividades.clave_nombramiento NOT IN (117, 120, 122))");
       string sSQL = "";
       // The activity query is appended to the subjects when checkBoxACT or checkBoxJEF is checked.
       // With subjects unchecked, the activity query runs on its own.
       if (this.checkBoxMAT.Checked)
       {
-        sSQL = str3;
+        sSQL = sqlMaterias;
         if (this.checkBoxACT.Checked || this.checkBoxJEF.Checked)
-          sSQL = sSQL + " UNION " + str4;
+          sSQL = sSQL + " UNION " + sqlActividades;
       }
       else if (this.checkBoxACT.Checked || this.checkBoxJEF.Checked)
-        sSQL = str4;
+        sSQL = sqlActividades;
       // The grouping loop below merges only adjacent rows, so it relies on this order to put rows
       // of the same professor and activity together.
-      string str6 = sSQL + " ORDER BY  rpe_profesor, clave, clave_grupo, justificacion_siia, hora_inicio, dias ";
-      SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(str6, this.CADENA_CONEXION);
+      SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(sSQL + " ORDER BY  rpe_profesor, clave, clave_grupo, justificacion_siia, hora_inicio, dias ", this.CADENA_CONEXION);
       // Each parameter is added only when its placeholder was put into the query text.
       if (cicloParametro != null)
       {
