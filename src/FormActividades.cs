@@ -252,11 +252,11 @@ namespace CargarSinodales
       string Horario = "";
       int index1 = 0;
       // Merges consecutive rows that share professor, activity, group, start validity and
-      // justification into one run. num4 is the run's first row. For example, rows "13"
+      // justification into one run. primerRenglon is the run's first row. For example, rows "13"
       // 07:00-09:00 and "5" 07:00-09:00 give Dias "13~5~" and Horario "07:00-09:00~07:00-09:00~".
       while (index1 < dataTable.Rows.Count)
       {
-        int num4 = index1;
+        int primerRenglon = index1;
         Horario = Dias = "";
         do
         {
@@ -266,14 +266,14 @@ namespace CargarSinodales
           if ((index1 = index1 + 1) == dataTable.Rows.Count)
             break;
         }
-        while (dataTable.Rows[num4]["rpe_profesor"].ToString() + "~" + dataTable.Rows[num4]["clave_actividad"].ToString() + "~" + dataTable.Rows[num4]["clave_grupo"].ToString() + "~" + dataTable.Rows[num4]["vigencia_inicial"].ToString() + "~" + dataTable.Rows[num4]["justificacion_siia"].ToString() == dataTable.Rows[index1]["rpe_profesor"].ToString() + "~" + dataTable.Rows[index1]["clave_actividad"].ToString() + "~" + dataTable.Rows[index1]["clave_grupo"].ToString() + "~" + dataTable.Rows[index1]["vigencia_inicial"].ToString() + "~" + dataTable.Rows[index1]["justificacion_siia"].ToString());
+        while (dataTable.Rows[primerRenglon]["rpe_profesor"].ToString() + "~" + dataTable.Rows[primerRenglon]["clave_actividad"].ToString() + "~" + dataTable.Rows[primerRenglon]["clave_grupo"].ToString() + "~" + dataTable.Rows[primerRenglon]["vigencia_inicial"].ToString() + "~" + dataTable.Rows[primerRenglon]["justificacion_siia"].ToString() == dataTable.Rows[index1]["rpe_profesor"].ToString() + "~" + dataTable.Rows[index1]["clave_actividad"].ToString() + "~" + dataTable.Rows[index1]["clave_grupo"].ToString() + "~" + dataTable.Rows[index1]["vigencia_inicial"].ToString() + "~" + dataTable.Rows[index1]["justificacion_siia"].ToString());
         // Each resulting block becomes one grid row, built from the run's first row plus that
         // block's days and hours.
         this.armaHorarioEnPartes(ref Dias, ref Horario);
-        string[] strArray2 = Dias.Split('~');
-        string[] strArray3 = Horario.Split('~');
-        for (int index2 = 0; index2 < strArray2.Length; ++index2)
-          this.insertaDGV(dataTable.Rows[num4], strArray2[index2], strArray3[index2].Split('-'));
+        string[] bloquesDias = Dias.Split('~');
+        string[] bloquesHorario = Horario.Split('~');
+        for (int bloque = 0; bloque < bloquesDias.Length; ++bloque)
+          this.insertaDGV(dataTable.Rows[primerRenglon], bloquesDias[bloque], bloquesHorario[bloque].Split('-'));
       }
     }
 
