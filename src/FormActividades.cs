@@ -531,22 +531,22 @@ namespace CargarSinodales
     {
       int num1 = 0;
       DateTime dateTime1 = DateTime.Parse(txt_ini);
-      int int32 = Convert.ToInt32(dias[0].ToString());
+      int primerDia = Convert.ToInt32(dias[0].ToString());
       DateTime dateTime2 = DateTime.Parse(txt_fin);
       // Walks forward to the first weekday in dias, adding n_horas for each class day it passes,
       // and stops past the end date. In the example above, Wed and Fri add 4, and the walk stops
       // on Mon 2024/01/08.
-      while ((int) dateTime1.DayOfWeek != int32 && dateTime1 <= dateTime2)
+      while ((int) dateTime1.DayOfWeek != primerDia && dateTime1 <= dateTime2)
       {
         if (dias.Contains(((int) dateTime1.DayOfWeek).ToString()))
           num1 += n_horas;
         dateTime1 = dateTime1.AddDays(1.0);
       }
-      int num2 = Convert.ToInt32(dias[dias.Length - 1].ToString());
+      int ultimoDia = Convert.ToInt32(dias[dias.Length - 1].ToString());
       // Walks backward from the end to the last weekday in dias, adding class days on the way,
       // and stops before dateTime1. In the example, Friday is already the last digit, so it adds
       // nothing.
-      while ((int) dateTime2.DayOfWeek != num2 && dateTime2 >= dateTime1)
+      while ((int) dateTime2.DayOfWeek != ultimoDia && dateTime2 >= dateTime1)
       {
         if (dias.Contains(((int) dateTime2.DayOfWeek).ToString()))
           num1 += n_horas;
@@ -557,8 +557,8 @@ namespace CargarSinodales
         return num1;
       // Both dates now sit on the first and last class weekday of a week. Each week from dateTime1
       // to dateTime2 therefore holds every day in dias: (12 − 8) / 7 + 1 = 1 week.
-      int num3 = (int) (dateTime2 - dateTime1).TotalDays / 7 + 1;
-      return num1 + num3 * dias.Length * n_horas;
+      int semanas = (int) (dateTime2 - dateTime1).TotalDays / 7 + 1;
+      return num1 + semanas * dias.Length * n_horas;
     }
 
     /// <summary>
