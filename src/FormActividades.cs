@@ -1011,7 +1011,7 @@ namespace CargarSinodales
     }
 
     /// <summary>
-    /// Returns true to block the key. Only digits, '/' and Backspace (8) pass.
+    /// Returns true to block the key. Only digits, '/' and Backspace pass.
     /// </summary>
     private bool teclasPermitidasFecha(char tecla)
     {
@@ -1030,7 +1030,7 @@ namespace CargarSinodales
         case '/':
           return false;
         default:
-          return (int) tecla != 8;
+          return tecla != (char) Keys.Back;
       }
     }
 
