@@ -246,7 +246,7 @@ namespace CargarSinodales
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       string Dias = "";
       string Horario = "";
@@ -646,7 +646,7 @@ namespace CargarSinodales
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       this.comboBoxCICLO.Items.Clear();
       // caso "2" keeps only the first two periods; any other value lists them all.

@@ -19,7 +19,7 @@ namespace BuscaProfesores
     private TextBox textBoxBuscar;
     private DataGridView dataGridViewProfesores;
     private Button buttonAceptar;
-    private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer) null;
+    private System.ComponentModel.IContainer components = null;
 
     public FormBuscaProfesores(string cadena_conexion)
     {
@@ -39,7 +39,7 @@ namespace BuscaProfesores
       catch
       {
       }
-      this.dataGridViewProfesores.DataSource = (object) dataTable;
+      this.dataGridViewProfesores.DataSource = dataTable;
     }
 
     private void buttonAceptar_Click(object sender, EventArgs e)
@@ -99,10 +99,10 @@ namespace BuscaProfesores
       this.AutoScaleMode = AutoScaleMode.None;
       this.BackColor = Color.FromArgb(220, 224, 235);
       this.ClientSize = new Size(492, 360);
-      this.Controls.Add((Control) this.labelBuscar);
-      this.Controls.Add((Control) this.textBoxBuscar);
-      this.Controls.Add((Control) this.dataGridViewProfesores);
-      this.Controls.Add((Control) this.buttonAceptar);
+      this.Controls.Add(this.labelBuscar);
+      this.Controls.Add(this.textBoxBuscar);
+      this.Controls.Add(this.dataGridViewProfesores);
+      this.Controls.Add(this.buttonAceptar);
       this.Font = new Font("Calibri", 11.25f);
       this.ForeColor = Color.Black;
       this.FormBorderStyle = FormBorderStyle.FixedDialog;

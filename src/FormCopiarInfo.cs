@@ -12,7 +12,7 @@ namespace CargarSinodales
     private Label labelPregunta;
     private Button buttonSi;
     private Button buttonNo;
-    private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer) null;
+    private System.ComponentModel.IContainer components = null;
 
     public FormCopiarInfo()
     {
@@ -57,9 +57,9 @@ namespace CargarSinodales
       this.BackColor = Color.FromArgb(220, 224, 235);
       this.CancelButton = (IButtonControl) this.buttonNo;
       this.ClientSize = new Size(324, 104);
-      this.Controls.Add((Control) this.labelPregunta);
-      this.Controls.Add((Control) this.buttonSi);
-      this.Controls.Add((Control) this.buttonNo);
+      this.Controls.Add(this.labelPregunta);
+      this.Controls.Add(this.buttonSi);
+      this.Controls.Add(this.buttonNo);
       this.Font = new Font("Calibri", 11.25f);
       this.ForeColor = Color.Black;
       this.FormBorderStyle = FormBorderStyle.FixedDialog;

@@ -11,7 +11,7 @@ namespace MandarGridAExcel
   public class FormMandarAExcel : Form
   {
     private SaveFileDialog saveFileDialogExcel;
-    private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer) null;
+    private System.ComponentModel.IContainer components = null;
 
     public FormMandarAExcel()
     {
@@ -57,7 +57,7 @@ namespace MandarGridAExcel
 
     private void InitializeComponent()
     {
-      this.components = (System.ComponentModel.IContainer) new System.ComponentModel.Container();
+      this.components = new System.ComponentModel.Container();
       this.saveFileDialogExcel = new SaveFileDialog();
       this.saveFileDialogExcel.DefaultExt = "xlsx";
       this.saveFileDialogExcel.FileName = "Sinodales.xlsx";

@@ -9,7 +9,7 @@ namespace CargarSinodales
     [STAThread]
     private static void Main()
     {
-      Application.Run((Form) new FormActividades(ConfigurationManager.ConnectionStrings["CargarSinodales"].ConnectionString));
+      Application.Run(new FormActividades(ConfigurationManager.ConnectionStrings["CargarSinodales"].ConnectionString));
     }
   }
 }
