@@ -5,7 +5,7 @@ using Xunit;
 namespace CargarSinodales.Tests
 {
   /// <summary>
-  /// Job 7: the selected rows go to the clipboard, by the button or by a right click that
+  /// The selected rows go to the clipboard, by the button or by a right click that
   /// FormCopiarInfo confirms.
   /// </summary>
   public class PruebasCopiar

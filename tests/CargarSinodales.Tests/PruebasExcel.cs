@@ -8,7 +8,7 @@ using Xunit;
 namespace CargarSinodales.Tests
 {
   /// <summary>
-  /// Job 8: "Generar" writes the report to the .xlsx file chosen in the SaveFileDialog.
+  /// "Generar" writes the report to the .xlsx file chosen in the SaveFileDialog.
   /// </summary>
   public class PruebasExcel
   {

@@ -5,7 +5,7 @@ using Xunit;
 namespace CargarSinodales.Tests
 {
   /// <summary>
-  /// Job 5: the professors of the report, chosen through FormBuscaProfesores.
+  /// The professors of the report, chosen through FormBuscaProfesores.
   /// </summary>
   public class PruebasProfesores
   {

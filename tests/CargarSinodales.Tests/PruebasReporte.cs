@@ -6,8 +6,7 @@ using Xunit;
 namespace CargarSinodales.Tests
 {
   /// <summary>
-  /// Jobs 1 to 4 and 6: start, the report by semester and by dates, its filters and the semester
-  /// list.
+  /// The start, the report by semester and by dates, its filters and the semester list.
   /// </summary>
   public class PruebasReporte
   {
